@@ -215,7 +215,7 @@ namespace cypherfrequency
             int counter = 0;
             int i;
             int j;
-            char[] chararray = new char[257];
+            char[] chararray = new char[RichTextBox1.Text.Length + 1];
             int test = 0;
             string msg = null;
             string data = RichTextBox1.Text;
